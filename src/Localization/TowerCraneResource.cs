@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.TowerCrane.Localization;
+
+public class TowerCraneResource
+{
+}
