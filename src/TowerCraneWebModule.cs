@@ -12,7 +12,6 @@ public class TowerCraneWebModule : AbpModule
 {
     public override void ConfigureServices(ServiceConfigurationContext context)
     {
-        context.Services.AddLocalization();
         context.Services.AddRazorPages().AddDataAnnotationsLocalization(options =>
             options.DataAnnotationLocalizerProvider = (_, factory) => factory.Create(typeof(TowerCraneResource)));
         context.Services.AddAutoMapper(typeof(TowerCraneWebModule));
